@@ -28,8 +28,8 @@ namespace Ixririo.Pulldown.Removal
             this.endFrame = endFrame;
 
             // setup working directory
-            if (!(workingDirectory.EndsWith("\\")))
-                workingDirectory += "\\";
+            if (!(workingDirectory.EndsWith(Path.DirectorySeparatorChar.ToString())))
+                workingDirectory += Path.DirectorySeparatorChar;
 
             // Every derived path lives in the working directory under the source file's name, so
             // two sources with the same name in different folders share these paths.

@@ -108,8 +108,8 @@ namespace Ixririo.Pulldown.Removal
                 string fileName = this.workingDirectory.FullName;
                 // Appends a separator only when one is missing, so a root such as "C:\" does not
                 // end up with a doubled backslash.
-                if (false == fileName.EndsWith(@"\"))
-                    fileName += @"\";
+                if (false == fileName.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                    fileName += Path.DirectorySeparatorChar;
                 fileName += "32Pulldown.syl";
                 return new FileInfo(fileName);
             }
@@ -233,7 +233,7 @@ namespace Ixririo.Pulldown.Removal
                 // Skips the XML declaration and leading whitespace so the root element is the
                 // first node checked; comments before the root are not skipped and cause the
                 // structure error.
-                while(XmlNodeType.ProcessingInstruction == tr.NodeType 
+                while(XmlNodeType.XmlDeclaration == tr.NodeType || XmlNodeType.ProcessingInstruction == tr.NodeType 
                     || XmlNodeType.Whitespace == tr.NodeType || XmlNodeType.SignificantWhitespace == tr.NodeType)
                     tr.Read();
 

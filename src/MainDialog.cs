@@ -172,7 +172,7 @@ namespace Ixririo.Pulldown.Removal
         {
             try
             {
-                if (this.listVideoFiles.SelectedItems.Count > 0 && System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove all of the selected media files?", "Remove Media Files", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+                if (this.listVideoFiles.Items.Count > 0 && System.Windows.Forms.MessageBox.Show(this, "Are you sure you wish to remove all of the selected media files?", "Remove Media Files", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                 {
                     this.listVideoFiles.Items.Clear();
                 }
@@ -689,12 +689,12 @@ namespace Ixririo.Pulldown.Removal
 			
 			// Adds the separator only when the special folder path lacks one, so there is never a
 			// doubled or missing backslash.
-			if (!folderLocation.EndsWith("\\"))
+			if (!folderLocation.EndsWith(Path.DirectorySeparatorChar.ToString()))
 			{
-				folderLocation += "\\";
+				folderLocation += Path.DirectorySeparatorChar;
 			}
 
-            folderLocation += "Ixririo.HV20Pulldown\\";
+            folderLocation += "Ixririo.HV20Pulldown" + Path.DirectorySeparatorChar;
 			
 			DirectoryInfo di = new DirectoryInfo(folderLocation);
 			
@@ -838,6 +838,7 @@ namespace Ixririo.Pulldown.Removal
             this.textVirtualDub.Text = (options.VirtualDub == null ? string.Empty : options.VirtualDub.FullName);
             this.textTemplate.Text = (options.AVISynthTemplate == null ? string.Empty : options.AVISynthTemplate.FullName);
             this.checkCalculateDelayAudio.Checked = options.DelayAudio;
+            this.checkPostCleanup.Checked = options.CleanupPost;
 
             // There is no break, so if several compressors share the name, the last one wins. If
             // none match, the current selection is left unchanged.
@@ -1077,6 +1078,7 @@ namespace Ixririo.Pulldown.Removal
             this.buttonClear.Text = "Clear";
             this.toolTips.SetToolTip(this.buttonClear, "Removes all of the items from the video file list.");
             this.buttonClear.UseVisualStyleBackColor = true;
+            this.buttonClear.Click += new System.EventHandler(this.OnClearClicked);
             // 
             // groupDGIndex
             // 

@@ -79,7 +79,6 @@ namespace Ixririo.Pulldown.Removal
 			// buttonCancel
 			// 
 			this.buttonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.buttonCancel.Enabled = false;
 			this.buttonCancel.Location = new System.Drawing.Point(172, 140);
 			this.buttonCancel.Name = "buttonCancel";

@@ -213,7 +213,7 @@ namespace Ixririo.Pulldown.Removal
 							Thread.Sleep(250);
 
 							// check for cancellation
-							if (cancelOperation)
+							if (cancelOperation && !dgIndexProcess.HasExited)
 								dgIndexProcess.Kill();
 						}
 
@@ -386,7 +386,7 @@ namespace Ixririo.Pulldown.Removal
 							Thread.Sleep(250);
 
 							// check for cancellation
-							if (cancelOperation)
+							if (cancelOperation && !virutalDubProcess.HasExited)
 								virutalDubProcess.Kill();
 						}
 

@@ -110,8 +110,9 @@ namespace Ixririo.Pulldown.Removal
         {
             // Selecting an item replaces the script text, which raises the text-changed handler
             // and re-enables saving; the line after this turns saving back off so a freshly loaded
-            // script does not count as an unsaved change.
-            this.textPreview.Text = ((Compressor)this.comboCompressor.SelectedItem).Script;
+            // script does not count as an unsaved change. With nothing selected the text stays.
+            if (null != this.comboCompressor.SelectedItem)
+                this.textPreview.Text = ((Compressor)this.comboCompressor.SelectedItem).Script;
             this.buttonSave.Enabled = false;
         }
 
