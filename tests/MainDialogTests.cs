@@ -36,22 +36,19 @@ namespace Ixririo.Pulldown.Removal.Tests
 		[Test]
 		public void KeepsSettingsBetweenSessions()
 		{
-			string dgIndex = WriteFile("DGIndex.exe", new byte[0]);
-			string virtualDub = WriteFile("VirtualDubMod.exe", new byte[0]);
-			string template = WriteFile("template.avs", new byte[0]);
-			string working = Path.Combine(TestDirectory, "work");
 			Compressor huffyuv = Compressor.Collection.GetDefaultCompressors()[2];
-			new GeneralOptions(working, dgIndex, virtualDub, template, false, false, huffyuv).Save("HV20 Template.xml");
+			GeneralOptions options = CreateOptions(false, false, huffyuv);
+			options.Save("HV20 Template.xml");
 			byte[] saved = File.ReadAllBytes("HV20 Template.xml");
 
 			using (MainDialog dialog = new MainDialog())
 			{
 				dialog.Show();
 
-				Assert.AreEqual(working, Find<TextBox>(dialog, "textWorkingDirectory").Text);
-				Assert.AreEqual(dgIndex, Find<TextBox>(dialog, "textDGIndex").Text);
-				Assert.AreEqual(virtualDub, Find<TextBox>(dialog, "textVirtualDub").Text);
-				Assert.AreEqual(template, Find<TextBox>(dialog, "textTemplate").Text);
+				Assert.AreEqual(options.WorkingDirectory.FullName, Find<TextBox>(dialog, "textWorkingDirectory").Text);
+				Assert.AreEqual(options.DGIndex.FullName, Find<TextBox>(dialog, "textDGIndex").Text);
+				Assert.AreEqual(options.VirtualDub.FullName, Find<TextBox>(dialog, "textVirtualDub").Text);
+				Assert.AreEqual(options.AVISynthTemplate.FullName, Find<TextBox>(dialog, "textTemplate").Text);
 				Assert.IsFalse(Find<CheckBox>(dialog, "checkCalculateDelayAudio").Checked);
 				Assert.IsFalse(Find<CheckBox>(dialog, "checkPostCleanup").Checked);
 				Assert.AreEqual(huffyuv.Name, Find<ComboBox>(dialog, "comboCompression").SelectedItem.ToString());

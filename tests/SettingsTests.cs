@@ -11,20 +11,17 @@ namespace Ixririo.Pulldown.Removal.Tests
 		[Test]
 		public void TemplateKeepsEveryField()
 		{
-			string dgIndex = WriteFile("DGIndex.exe", new byte[0]);
-			string virtualDub = WriteFile("VirtualDubMod.exe", new byte[0]);
-			string template = WriteFile("template.avs", new byte[0]);
-			string working = Path.Combine(TestDirectory, "work");
 			Compressor compressor = new Compressor("Custom", "VirtualDub.Open(\"{0}\",1,0)\nvideo .. compression(\"lags\")");
-			new GeneralOptions(working, dgIndex, virtualDub, template, true, false, compressor).Save("saved.xml");
+			GeneralOptions options = CreateOptions(true, false, compressor);
+			options.Save("saved.xml");
 
 			GeneralOptions loaded = new GeneralOptions();
 			loaded.Load("saved.xml");
 
-			Assert.AreEqual(working, loaded.WorkingDirectory.FullName);
-			Assert.AreEqual(dgIndex, loaded.DGIndex.FullName);
-			Assert.AreEqual(virtualDub, loaded.VirtualDub.FullName);
-			Assert.AreEqual(template, loaded.AVISynthTemplate.FullName);
+			Assert.AreEqual(options.WorkingDirectory.FullName, loaded.WorkingDirectory.FullName);
+			Assert.AreEqual(options.DGIndex.FullName, loaded.DGIndex.FullName);
+			Assert.AreEqual(options.VirtualDub.FullName, loaded.VirtualDub.FullName);
+			Assert.AreEqual(options.AVISynthTemplate.FullName, loaded.AVISynthTemplate.FullName);
 			Assert.IsTrue(loaded.DelayAudio);
 			Assert.IsFalse(loaded.CleanupPost);
 			Assert.AreEqual(compressor.Name, loaded.Compressor.Name);

@@ -39,5 +39,14 @@ namespace Ixririo.Pulldown.Removal.Tests
 			File.WriteAllBytes(path, content);
 			return path;
 		}
+
+		/// <summary>
+		/// Builds options whose tool and template files exist in the test directory.
+		/// </summary>
+		protected GeneralOptions CreateOptions(bool delayAudio, bool cleanupPost, Compressor compressor)
+		{
+			return new GeneralOptions(Path.Combine(this.TestDirectory, "work"), WriteFile("DGIndex.exe", new byte[0]),
+				WriteFile("VirtualDubMod.exe", new byte[0]), WriteFile("template.avs", new byte[0]), delayAudio, cleanupPost, compressor);
+		}
 	}
 }
