@@ -46,8 +46,9 @@ namespace Ixririo.Pulldown.Removal.Tests
 			}
 
 			StringAssert.EndsWith("DelayAudio(0.12)", File.ReadAllText(Path.Combine(working, "late_24p.avi")).TrimEnd());
-			StringAssert.Contains("MPASource", File.ReadAllText(Path.Combine(working, "early_24p.avi")));
-			Assert.IsFalse(File.ReadAllText(Path.Combine(working, "early_24p.avi")).Contains("DelayAudio"));
+			string earlyOutput = File.ReadAllText(Path.Combine(working, "early_24p.avi"));
+			StringAssert.Contains("MPASource", earlyOutput);
+			Assert.IsFalse(earlyOutput.Contains("DelayAudio"));
 			foreach (string file in Directory.GetFiles(working))
 			{
 				CollectionAssert.DoesNotContain(new string[] { ".d2v", ".mpa", ".avs", ".syl" }, Path.GetExtension(file));

@@ -4,7 +4,6 @@
 // "<prefix> DELAY <n>ms.mpa" audio file and the .avs script made from the template.
 using System;
 using System.IO;
-using System.Text;
 using System.Text.RegularExpressions;
 
 namespace Stubs
@@ -54,6 +53,14 @@ namespace Stubs
 		}
 
 		/// <summary>
+		/// Whether the bytes at offset are the 00 00 01 prefix of a PES header.
+		/// </summary>
+		static bool IsStartCode(byte[] data, int offset)
+		{
+			return data[offset] == 0 && data[offset + 1] == 0 && data[offset + 2] == 1;
+		}
+
+		/// <summary>
 		/// Finds the first PES header of a stream id in [first, last] that carries a PTS.
 		/// </summary>
 		/// <returns>The header's offset, or -1.</returns>
@@ -62,7 +69,7 @@ namespace Stubs
 			pts = 0;
 			for (int i = 0; i + 14 <= data.Length; i++)
 			{
-				if (data[i] != 0 || data[i + 1] != 0 || data[i + 2] != 1 || data[i + 3] < first || data[i + 3] > last)
+				if (!IsStartCode(data, i) || data[i + 3] < first || data[i + 3] > last)
 					continue;
 				if ((data[i + 7] & 0x80) == 0)
 					continue;
@@ -83,7 +90,7 @@ namespace Stubs
 			MemoryStream payloads = new MemoryStream();
 			for (int i = 0; i + 9 <= data.Length; i++)
 			{
-				if (data[i] != 0 || data[i + 1] != 0 || data[i + 2] != 1 || data[i + 3] != streamId)
+				if (!IsStartCode(data, i) || data[i + 3] != streamId)
 					continue;
 
 				int start = i + 9 + data[i + 8];
