@@ -167,9 +167,9 @@ namespace Ixririo.Pulldown.Removal
 
 				try
 				{
-					// Encoding.Default is the machine's ANSI code page, so a file saved on one
-					// locale may read differently on another.
-					writer = new XmlTextWriter( fileName, Encoding.Default );
+					// UTF-8 is what the reader assumes, so names and scripts read back the same on
+					// any locale.
+					writer = new XmlTextWriter( fileName, Encoding.UTF8 );
 					writer.Formatting = Formatting.Indented;
 					writer.Indentation = 2;
 					writer.WriteStartElement( SchemaName );
@@ -187,6 +187,11 @@ namespace Ixririo.Pulldown.Removal
 				{
 					if( null != writer )
 					{
+						if( WriteState.Closed != writer.WriteState )
+						{
+							writer.Close();
+						}
+
 						writer = null;
 					}
 				}

@@ -36,10 +36,8 @@ namespace Ixririo.Pulldown.Removal
             videoFile = new FileInfo(workingDirectory + originalFile.Name);
 
             // working video file
-            avsFile = new FileInfo(videoFile.FullName.Replace(videoFile.Extension, "_.avs"));
-            // Replace swaps every occurrence of the extension text, not only the suffix, so a
-            // folder or name containing ".mts" elsewhere is also rewritten.
-            outputFile = new FileInfo(videoFile.FullName.Replace(videoFile.Extension, "_24p.avi"));
+            avsFile = new FileInfo(Path.ChangeExtension(videoFile.FullName, null) + "_.avs");
+            outputFile = new FileInfo(Path.ChangeExtension(videoFile.FullName, null) + "_24p.avi");
         }
 
         #endregion

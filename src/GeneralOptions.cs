@@ -306,7 +306,7 @@ namespace Ixririo.Pulldown.Removal
             try
             {
                 // create our xml writer
-                tw = new XmlTextWriter(fileName, Encoding.Default);
+                tw = new XmlTextWriter(fileName, Encoding.UTF8);
                 tw.Formatting = Formatting.Indented;
                 tw.Indentation = 2;
 
@@ -340,15 +340,17 @@ namespace Ixririo.Pulldown.Removal
 
                 // write our closing element
                 tw.WriteEndElement();
-                // Close runs only when every write succeeds; if an exception is thrown first, the
-                // finally block only drops the reference and the file stays open until collection.
                 tw.Flush();
                 tw.Close();
             }
             finally
             {
                 if (null != tw)
+                {
+                    // Closes the writer even when a write throws, which releases the file handle.
+                    if (WriteState.Closed != tw.WriteState) tw.Close();
                     tw = null;
+                }
             }
         }
 

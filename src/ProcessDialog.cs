@@ -121,7 +121,8 @@ namespace Ixririo.Pulldown.Removal
 						converData.OriginalFile.FullName));
 
 					// execute the DGIndex
-					ExecuteDGIndex(converData);
+					if (!ExecuteDGIndex(converData) && !cancelOperation)
+						throw new Exception(string.Format("DGIndex failed to process: {0}", converData.OriginalFile.FullName));
 
 					// check for cancellation
 					if (cancelOperation)
@@ -136,7 +137,8 @@ namespace Ixririo.Pulldown.Removal
 						break;
 
 					// execute the virtual Dub
-					ExecuteVirutalDub(converData);
+					if (!ExecuteVirutalDub(converData) && !cancelOperation)
+						throw new Exception(string.Format("Virtual Dub failed to process: {0}", converData.OriginalFile.FullName));
 
 					// check for cancellation
 					if (cancelOperation)
@@ -183,6 +185,9 @@ namespace Ixririo.Pulldown.Removal
 				// check for existence of the file
 				if (convertData.OriginalFile.Exists)
 				{
+					if (cancelOperation)
+						return false;
+
 					dgIndexProcess = new Process();
 
 					// setup the DGIndex for execution
@@ -191,7 +196,7 @@ namespace Ixririo.Pulldown.Removal
 					// extension plus "_", which makes the tool write "<name>_.avs" to match
 					// AVSFile.
 					dgIndexProcess.StartInfo.Arguments = string.Format("-if=[{0}] -FO=0 -OF=[{2}_] -AT=[{1}] -EXIT",
-						convertData.OriginalFile.FullName, options.AVISynthTemplate.FullName, convertData.VideoFile.FullName.Replace(convertData.VideoFile.Extension, string.Empty));
+						convertData.OriginalFile.FullName, options.AVISynthTemplate.FullName, Path.ChangeExtension(convertData.VideoFile.FullName, null));
 					dgIndexProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
 					// check for existence of the AVS script
@@ -202,9 +207,6 @@ namespace Ixririo.Pulldown.Removal
 						convertData.AVSFile.Delete();
 
 					LogInformation(25, "Executing DGIndex . . .");
-
-					if (cancelOperation)
-						return false;
 
 					if (dgIndexProcess.Start())
 					{
@@ -276,7 +278,7 @@ namespace Ixririo.Pulldown.Removal
 						int position2 = line.IndexOf("ms.mpa");
 
 						// check for valid audio call
-						if (position >= 0)
+						if (position >= 0 && position2 > position)
 						{
 							// extract the delay value
 							position += 6;
@@ -307,7 +309,7 @@ namespace Ixririo.Pulldown.Removal
 					}
 
 					// check for audio delay
-					if (delayUpdated && delayTime.TotalSeconds > 0)
+					if (delayUpdated && delayTime.TotalSeconds != 0)
 					{
 						// open the file for appending
 						writer = new StreamWriter(convertData.AVSFile.FullName, true);
@@ -363,6 +365,10 @@ namespace Ixririo.Pulldown.Removal
 						throw new Exception("Failed to create the Virtual Dub Job File");
 					}
 
+					// check for cancellation
+					if (cancelOperation)
+						return false;
+
 					virutalDubProcess = new Process();
 
 					// initialize the virtual dub process
@@ -373,10 +379,6 @@ namespace Ixririo.Pulldown.Removal
 
 					// execute
 					LogInformation(75, "Executing Virtual Dub. Please wait ...");
-
-					// check for cancellation
-					if (cancelOperation)
-						return false;
 
 					// execute the process
 					if (virutalDubProcess.Start())

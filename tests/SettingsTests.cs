@@ -11,7 +11,7 @@ namespace Ixririo.Pulldown.Removal.Tests
 		[Test]
 		public void TemplateKeepsEveryField()
 		{
-			Compressor compressor = new Compressor("Custom", "VirtualDub.Open(\"{0}\",1,0)\nvideo .. compression(\"lags\")");
+			Compressor compressor = new Compressor("Custom é", "VirtualDub.Open(\"{0}\",1,0)\nvideo .. compression(\"lags\")");
 			GeneralOptions options = CreateOptions(true, false, compressor);
 			options.Save("saved.xml");
 
@@ -53,7 +53,7 @@ namespace Ixririo.Pulldown.Removal.Tests
 		public void PresetsKeepNamesAndScriptsInOrder()
 		{
 			Compressor.Collection presets = Compressor.Collection.GetDefaultCompressors();
-			presets.Add(new Compressor("Custom", "video .. compression(\"Custom\")"));
+			presets.Add(new Compressor("Custom é", "video .. compression(\"Custom\")"));
 			presets.Save("presets.xml");
 
 			Compressor.Collection loaded = new Compressor.Collection();
