@@ -107,7 +107,7 @@ namespace Ixririo.Pulldown.Removal
 		{
 			try
 			{
-				ConvertOptions					converData;
+				ConvertOptions					convertData;
 
 				for (int i = 0; i < convertFiles.Length; i++)
 				{
@@ -116,13 +116,13 @@ namespace Ixririo.Pulldown.Removal
 						break;
 
 					// update the status
-					converData = convertFiles[i];
+					convertData = convertFiles[i];
 					SetStatus(string.Format("Preparing to process: {0}",
-						converData.OriginalFile.FullName));
+						convertData.OriginalFile.FullName));
 
 					// execute the DGIndex
-					if (!ExecuteDGIndex(converData) && !cancelOperation)
-						throw new Exception(string.Format("DGIndex failed to process: {0}", converData.OriginalFile.FullName));
+					if (!ExecuteDGIndex(convertData) && !cancelOperation)
+						throw new Exception(string.Format("DGIndex failed to process: {0}", convertData.OriginalFile.FullName));
 
 					// check for cancellation
 					if (cancelOperation)
@@ -130,15 +130,15 @@ namespace Ixririo.Pulldown.Removal
 
 					// check for audio delayed
 					if (options.DelayAudio)
-						UpdateTemplateDelay(converData);
+						UpdateTemplateDelay(convertData);
 
 					// check for cancellation
 					if (cancelOperation)
 						break;
 
 					// execute the virtual Dub
-					if (!ExecuteVirutalDub(converData) && !cancelOperation)
-						throw new Exception(string.Format("Virtual Dub failed to process: {0}", converData.OriginalFile.FullName));
+					if (!ExecuteVirtualDub(convertData) && !cancelOperation)
+						throw new Exception(string.Format("Virtual Dub failed to process: {0}", convertData.OriginalFile.FullName));
 
 					// check for cancellation
 					if (cancelOperation)
@@ -150,7 +150,7 @@ namespace Ixririo.Pulldown.Removal
 
 					// target completed
 					LogInformation(100, string.Format("Completed processing: {0}",
-						converData.OriginalFile.FullName));
+						convertData.OriginalFile.FullName));
 
 					// update the progress
 					UpdateOverallProgress(i + 1);
@@ -346,9 +346,9 @@ namespace Ixririo.Pulldown.Removal
 		}
 		/// <create>1/20/2008</create>
 		/// <update>1/20/2008</update>
-		private bool ExecuteVirutalDub( ConvertOptions convertData )
+		private bool ExecuteVirtualDub( ConvertOptions convertData )
 		{
-			Process virutalDubProcess = null;
+			Process virtualDubProcess = null;
 
 			try
 			{
@@ -369,32 +369,32 @@ namespace Ixririo.Pulldown.Removal
 					if (cancelOperation)
 						return false;
 
-					virutalDubProcess = new Process();
+					virtualDubProcess = new Process();
 
 					// initialize the virtual dub process
-					virutalDubProcess.StartInfo.FileName = options.VirtualDub.FullName;
+					virtualDubProcess.StartInfo.FileName = options.VirtualDub.FullName;
 					// /s runs the job script and /x makes the encoder exit when it finishes.
-					virutalDubProcess.StartInfo.Arguments = string.Format("/s\"{0}\" /x", options.JobFile.FullName);
-					virutalDubProcess.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;
+					virtualDubProcess.StartInfo.Arguments = string.Format("/s\"{0}\" /x", options.JobFile.FullName);
+					virtualDubProcess.StartInfo.WindowStyle = ProcessWindowStyle.Minimized;
 
 					// execute
 					LogInformation(75, "Executing Virtual Dub. Please wait ...");
 
 					// execute the process
-					if (virutalDubProcess.Start())
+					if (virtualDubProcess.Start())
 					{
-						while (!virutalDubProcess.HasExited)
+						while (!virtualDubProcess.HasExited)
 						{
 							Thread.Sleep(250);
 
 							// check for cancellation
-							if (cancelOperation && !virutalDubProcess.HasExited)
-								virutalDubProcess.Kill();
+							if (cancelOperation && !virtualDubProcess.HasExited)
+								virtualDubProcess.Kill();
 						}
 
 						LogInformation(90, "Completed Executing Virtual Dub . . .");
 
-						return (virutalDubProcess.ExitCode == 0);
+						return (virtualDubProcess.ExitCode == 0);
 					}
 				}
 
@@ -403,13 +403,13 @@ namespace Ixririo.Pulldown.Removal
 			finally
 			{
 				// cleanup
-				if (virutalDubProcess != null)
+				if (virtualDubProcess != null)
 				{
-					if (!virutalDubProcess.HasExited)
-						virutalDubProcess.Kill();
+					if (!virtualDubProcess.HasExited)
+						virtualDubProcess.Kill();
 
-					virutalDubProcess.Dispose();
-					virutalDubProcess = null;
+					virtualDubProcess.Dispose();
+					virtualDubProcess = null;
 				}
 			}
 		}
