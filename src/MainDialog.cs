@@ -47,7 +47,7 @@ namespace Ixririo.Pulldown.Removal
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button buttonVirtualDub;
         private System.Windows.Forms.TextBox textVirtualDub;
-        private System.Windows.Forms.Label labelAudioFile;
+        private System.Windows.Forms.Label labelDGIndex;
         private System.Windows.Forms.Button buttonDGIndex;
         private System.Windows.Forms.TextBox textDGIndex;
         private System.Windows.Forms.GroupBox groupOutput;
@@ -96,7 +96,7 @@ namespace Ixririo.Pulldown.Removal
 			}
 		}
 
-		private void buttonOk_Click(object sender, System.EventArgs e)
+		private void OnExitClicked(object sender, System.EventArgs e)
 		{
 			this.Close();
 		}
@@ -897,7 +897,7 @@ namespace Ixririo.Pulldown.Removal
             this.label2 = new System.Windows.Forms.Label();
             this.buttonVirtualDub = new System.Windows.Forms.Button();
             this.textVirtualDub = new System.Windows.Forms.TextBox();
-            this.labelAudioFile = new System.Windows.Forms.Label();
+            this.labelDGIndex = new System.Windows.Forms.Label();
             this.buttonDGIndex = new System.Windows.Forms.Button();
             this.textDGIndex = new System.Windows.Forms.TextBox();
             this.groupOutput = new System.Windows.Forms.GroupBox();
@@ -991,7 +991,7 @@ namespace Ixririo.Pulldown.Removal
             this.menuExit.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.X)));
             this.menuExit.Size = new System.Drawing.Size(158, 22);
             this.menuExit.Text = "E&xit";
-            this.menuExit.Click += new System.EventHandler(this.buttonOk_Click);
+            this.menuExit.Click += new System.EventHandler(this.OnExitClicked);
             // 
             // menuProcessing
             // 
@@ -1095,7 +1095,7 @@ namespace Ixririo.Pulldown.Removal
             this.groupDGIndex.Controls.Add(this.label2);
             this.groupDGIndex.Controls.Add(this.buttonVirtualDub);
             this.groupDGIndex.Controls.Add(this.textVirtualDub);
-            this.groupDGIndex.Controls.Add(this.labelAudioFile);
+            this.groupDGIndex.Controls.Add(this.labelDGIndex);
             this.groupDGIndex.Controls.Add(this.buttonDGIndex);
             this.groupDGIndex.Controls.Add(this.textDGIndex);
             this.groupDGIndex.Location = new System.Drawing.Point(8, 27);
@@ -1208,14 +1208,14 @@ namespace Ixririo.Pulldown.Removal
             this.textVirtualDub.Size = new System.Drawing.Size(487, 20);
             this.textVirtualDub.TabIndex = 4;
             // 
-            // labelAudioFile
+            // labelDGIndex
             // 
-            this.labelAudioFile.AutoSize = true;
-            this.labelAudioFile.Location = new System.Drawing.Point(9, 49);
-            this.labelAudioFile.Name = "labelAudioFile";
-            this.labelAudioFile.Size = new System.Drawing.Size(80, 13);
-            this.labelAudioFile.TabIndex = 12;
-            this.labelAudioFile.Text = "DG Index Path:";
+            this.labelDGIndex.AutoSize = true;
+            this.labelDGIndex.Location = new System.Drawing.Point(9, 49);
+            this.labelDGIndex.Name = "labelDGIndex";
+            this.labelDGIndex.Size = new System.Drawing.Size(80, 13);
+            this.labelDGIndex.TabIndex = 12;
+            this.labelDGIndex.Text = "DG Index Path:";
             // 
             // buttonDGIndex
             // 
