@@ -121,7 +121,7 @@ namespace Ixririo.Pulldown.Removal
 
 				// The order here is the order users see the defaults listed in.
 				result.Add( new Compressor( "Uncompressed AVI", Ixririo.Pulldown.Removal.VirtualDubScripts.Uncompressed ) );
-				result.Add( new Compressor( "Lagarith Lossless", Ixririo.Pulldown.Removal.VirtualDubScripts.LagrithLossless ) );
+				result.Add( new Compressor( "Lagarith Lossless", Ixririo.Pulldown.Removal.VirtualDubScripts.LagarithLossless ) );
 				result.Add( new Compressor( "Huffyuv Lossless", Ixririo.Pulldown.Removal.VirtualDubScripts.Huffyuv ) );
 				result.Add( new Compressor( "WMV9 Lossy", Ixririo.Pulldown.Removal.VirtualDubScripts.WMV9Lossy ) );
 				result.Add( new Compressor( "Cineform Low (HD)", Ixririo.Pulldown.Removal.VirtualDubScripts.CineformLowHD ) );

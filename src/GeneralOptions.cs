@@ -394,8 +394,8 @@ namespace Ixririo.Pulldown.Removal
             // script.
             switch (compressor)
             {
-                case SupportedCompressors.LagrithLossless: 
-                    return VirtualDubScripts.LagrithLossless;
+                case SupportedCompressors.LagarithLossless: 
+                    return VirtualDubScripts.LagarithLossless;
                 case SupportedCompressors.Huffyuv: 
                     return VirtualDubScripts.Huffyuv;
                 case SupportedCompressors.WMV9: 

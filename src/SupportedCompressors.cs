@@ -11,7 +11,7 @@ namespace Ixririo.Pulldown.Removal
         /// </summary>
         Custom = 0,
         Uncompressed = 1,
-        LagrithLossless = 2,
+        LagarithLossless = 2,
         Huffyuv = 3,
         WMV9 = 4,
         CineformLowHD = 5,

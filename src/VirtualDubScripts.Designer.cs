@@ -209,9 +209,9 @@ namespace Ixririo.Pulldown.Removal
 		///VirtualDub.Output(&quot;{1}&quot;,&quot;lags&quot;,1)
 		///VirtualDub.Append(&quot;{0}&quot;,1.0)
 		///</summary>
-		internal static string LagrithLossless {
+		internal static string LagarithLossless {
 			get {
-				return ResourceManager.GetString("LagrithLossless", resourceCulture);
+				return ResourceManager.GetString("LagarithLossless", resourceCulture);
 			}
 		}
 		
