@@ -311,7 +311,7 @@ namespace Ixririo.Pulldown.Removal
 
 				public Compressor Current
 				{
-					get { return (Compressor)collection[index]; }
+					get { return collection[index]; }
 					set { collection[index] = value; }
 				}
 

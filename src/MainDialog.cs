@@ -672,8 +672,7 @@ namespace Ixririo.Pulldown.Removal
 		private GeneralOptions GetGeneralOptions()
 		{
             // The selected combo item is passed as is; it is null when nothing is selected.
-            GeneralOptions options = new GeneralOptions(this.textWorkingDirectory.Text, this.textDGIndex.Text, this.textVirtualDub.Text, this.textTemplate.Text, this.checkCalculateDelayAudio.Checked, checkPostCleanup.Checked, (Compressor)this.comboCompression.SelectedItem);
-			return options;
+            return new GeneralOptions(this.textWorkingDirectory.Text, this.textDGIndex.Text, this.textVirtualDub.Text, this.textTemplate.Text, this.checkCalculateDelayAudio.Checked, checkPostCleanup.Checked, (Compressor)this.comboCompression.SelectedItem);
 		}
 
 		/// <summary>
